@@ -22,9 +22,9 @@ namespace Talvodor.Pdf2Img
 
         internal IntPtr handle;
 
-        internal Ocg(IntPtr paramHandle)
+        internal Ocg(IntPtr handle)
         {
-            this.handle = paramHandle;
+            this.handle = handle;
         }
 
         #region IDisposable Members
